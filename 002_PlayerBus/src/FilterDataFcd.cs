@@ -10,7 +10,7 @@ namespace PlayerBus
 {
     public static class FilterDataFcd
     {
-        public const String conn = "metadata=res://*/Playback.csdl|res://*/Playback.ssdl|res://*/Playback.msl;provider=System.Data.SQLite;provider connection string='data source=Playback.dbs;Password=YOUR_DB_PASSWORD'";
+        public const String conn = "metadata=res://*/Playback.csdl|res://*/Playback.ssdl|res://*/Playback.msl;provider=System.Data.SQLite;provider connection string='data source=Playback.dbs'";
 
 		public static List<Filter> AllFilters(bool includeAll)
         {
