@@ -28,7 +28,7 @@ namespace Player
             ctlMarkingPlayer.ShowMessageOnFirstPlay = true;
 
             Logger.LogDebug(this, "Filter Management - starting session entitties");
-            session = new PlaybackEntities1("metadata=res://*/Playback.csdl|res://*/Playback.ssdl|res://*/Playback.msl;provider=System.Data.SQLite;provider connection string='data source=Playback.dbs;Password=YOUR_DB_PASSWORD'");
+            session = new PlaybackEntities1("metadata=res://*/Playback.csdl|res://*/Playback.ssdl|res://*/Playback.msl;provider=System.Data.SQLite;provider connection string='data source=Playback.dbs'");
             Logger.LogDebug(this, "Filter Management - Loading filters");
             LoadFilters();
             Logger.LogDebug(this, "Filter Management - Loading profiles");
@@ -153,7 +153,7 @@ namespace Player
             {
                 Logger.LogDebug(this, "Filter Management - loading tabViewAndMark controls");
                 // re-initialise objects to prevent TTC
-                session = new PlaybackEntities1("metadata=res://*/Playback.csdl|res://*/Playback.ssdl|res://*/Playback.msl;provider=System.Data.SQLite;provider connection string='data source=Playback.dbs;Password=YOUR_DB_PASSWORD'");
+                session = new PlaybackEntities1("metadata=res://*/Playback.csdl|res://*/Playback.ssdl|res://*/Playback.msl;provider=System.Data.SQLite;provider connection string='data source=Playback.dbs'");
 
                 Logger.LogDebug(this, "Filter Management - loading tabViewAndMark profiles");
                 // Profiles and filters are reloaded from the session created just above, so the
@@ -270,7 +270,7 @@ namespace Player
             txtMovieName.Text = "";
             lblMarksCreated.Text = "There are currently 0 marks defined";
             // reload filters
-            session = new PlaybackEntities1("metadata=res://*/Playback.csdl|res://*/Playback.ssdl|res://*/Playback.msl;provider=System.Data.SQLite;provider connection string='data source=Playback.dbs;Password=YOUR_DB_PASSWORD'");
+            session = new PlaybackEntities1("metadata=res://*/Playback.csdl|res://*/Playback.ssdl|res://*/Playback.msl;provider=System.Data.SQLite;provider connection string='data source=Playback.dbs'");
             LoadFilters();
             return true;
         }
@@ -293,7 +293,7 @@ namespace Player
             fm.StartTime = Convert.ToDecimal(startTime);
             fm.StartTimeStr = TimeDisplayConverter.AbsoluteTimeToMinuteString(startTime);
             // Every mark made here starts as a Skip with category 0 and intensity 0.
-            fm.FilterAction = FilterAction.Skip.ToString();
+            fm.FilterAction = FilterAction.SkipScene.ToString();
             fm.CategoryId = 0;
             fm.Intensity = 0;
             this.newMarks.Add(fm);

@@ -44,7 +44,7 @@ namespace Player.Controls
 
 		public void Initialise()
 		{
-			session = new PlaybackEntities1("metadata=res://*/Playback.csdl|res://*/Playback.ssdl|res://*/Playback.msl;provider=System.Data.SQLite;provider connection string='data source=Playback.dbs;Password=YOUR_DB_PASSWORD'");
+			session = new PlaybackEntities1("metadata=res://*/Playback.csdl|res://*/Playback.ssdl|res://*/Playback.msl;provider=System.Data.SQLite;provider connection string='data source=Playback.dbs'");
 
 			// populate available filter list
 			txtSeconds.Text = FilterDataFcd.DefaultSceneBreak();
@@ -59,7 +59,7 @@ namespace Player.Controls
 		private void LoadActions()                                                                
 		{
 			FilterAction.Items.Clear();
-			foreach (string action in Enum.GetNames(typeof(FilterAction)))
+			foreach (string action in Enum.GetNames(typeof(PlayerBus.FilterAction)))
 			{
 				FilterAction.Items.Add(action);
 			}
@@ -182,7 +182,7 @@ namespace Player.Controls
                 FilterMarks.Add(f);
 				f.StartTime = Convert.ToDecimal(absoluteTime);
 				f.StartTimeStr = TimeDisplayConverter.AbsoluteTimeToMinuteString(absoluteTime);
-				f.FilterAction = PlayerBus.FilterAction.Do.ToString();
+				f.FilterAction = PlayerBus.FilterAction.SkipScene.ToString();
 
 				// Rebinds to a fresh sortable list built from the local list so the new mark
 				// appears among the others.

@@ -417,7 +417,7 @@ namespace Player.Controls
                     player.Ctlcontrols.currentPosition < Convert.ToDouble(mark.EndTime))
                 {
                     // Mute marks only set a flag here. Every other action is treated as a skip.
-                    if (mark.FilterActionE == FilterAction.MuteVideo)
+                    if (mark.FilterActionE == PlayerBus.FilterAction.MuteSound)
                         mute = true;
                     else
                     {
