@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using NUnit.Framework;
+using PlayerBus;
+
+namespace Tests
+{
+    /// <summary>
+    /// A fresh Playback.dbs made from the shipped schema, in the folder the program's relative
+    /// connection string resolves to.
+    /// </summary>
+    public static class TestDatabase
+    {
+        public static void Fresh()
+        {
+            Directory.SetCurrentDirectory(TestContext.CurrentContext.TestDirectory);
+            File.Delete("Playback.dbs");
+            using (SQLiteConnection connection = new SQLiteConnection("data source=Playback.dbs"))
+            {
+                connection.Open();
+                using (SQLiteCommand command = connection.CreateCommand())
+                {
+                    command.CommandText = File.ReadAllText("Playback.sql");
+                    command.ExecuteNonQuery();
+                }
+            }
+            FilterMark.sett = null;
+        }
+
+        public static PlaybackEntities1 Session()
+        {
+            return new PlaybackEntities1(FilterDataFcd.conn);
+        }
+
+        public static FilterMarkCategory Category(PlaybackEntities1 session, string name)
+        {
+            return session.FilterMarkCategories.Include("FilterMarkIntensities").First(c => c.CategoryName == name);
+        }
+
+        public static FilterMark Mark(double start, double end, long categoryId, long intensity, FilterAction action)
+        {
+            FilterMark mark = new FilterMark();
+            mark.StartTime = Convert.ToDecimal(start);
+            mark.StartTimeStr = TimeDisplayConverter.AbsoluteTimeToMinuteString(start);
+            mark.EndTime = Convert.ToDecimal(end);
+            mark.EndTimeStr = TimeDisplayConverter.AbsoluteTimeToMinuteString(end);
+            mark.CategoryId = categoryId;
+            mark.Intensity = intensity;
+            mark.Description = "scene at " + start;
+            mark.FilterAction = action.ToString();
+            return mark;
+        }
+
+        /// <summary>Stores a filter with the given marks and returns it with its marks.</summary>
+        public static Filter NewFilter(string name, params FilterMark[] marks)
+        {
+            FilterDataFcd.NewMarkedFilter(name, "about " + name, "Movie of " + name, "PLAYLIST", "/", "tester", marks.ToList());
+            return FilterDataFcd.AllFilters(true).Single(f => f.FilterName == name);
+        }
+    }
+
+    /// <summary>Reaches the private parts of the forms as the program's own handlers do.</summary>
+    public static class Inside
+    {
+        const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public static T Get<T>(object target, string name)
+        {
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo field = t.GetField(name, All);
+                if (field != null) return (T)field.GetValue(target);
+                PropertyInfo property = t.GetProperty(name, All);
+                if (property != null) return (T)property.GetValue(target, null);
+            }
+            throw new MissingMemberException(target.GetType().Name, name);
+        }
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            return target.GetType().GetMethod(name, All).Invoke(target, args);
+        }
+
+        /// <summary>Runs the handler as a click would: (sender, EventArgs.Empty).</summary>
+        public static void Click(object target, string handler)
+        {
+            Call(target, handler, null, EventArgs.Empty);
+        }
+
+        /// <summary>Lets timers and queued messages run for the given time.</summary>
+        public static void Pump(double seconds)
+        {
+            DateTime until = DateTime.Now.AddSeconds(seconds);
+            while (DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(5);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Answers the modal windows that a handler opens: each message box is recorded and answered
+    /// with the next queued answer (OK/Yes when none is queued); other dialogs go to Act.
+    /// </summary>
+    public sealed class Dialogs : IDisposable
+    {
+        public readonly List<string> Messages = new List<string>();
+        public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+        public Func<Form, bool> Act;
+        readonly Timer timer = new Timer();
+        readonly HashSet<Form> seen = new HashSet<Form>();
+
+        public Dialogs()
+        {
+            timer.Interval = 50;
+            timer.Tick += Tick;
+            timer.Start();
+        }
+
+        void Tick(object sender, EventArgs e)
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (!form.Visible || !form.Modal || seen.Contains(form)) continue;
+                if (form.GetType().Name == "MessageBoxForm")
+                {
+                    seen.Add(form);
+                    Messages.Add(Inside.Get<string>(form, "msgbox_text"));
+                    form.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
+                }
+                else if (Act != null && Act(form))
+                {
+                    seen.Add(form);
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+}
