@@ -11,6 +11,25 @@ using PlayerBus;
 namespace Tests
 {
     /// <summary>
+    /// In NUnit's test AppDomain, Mono's EF4 takes the domain for an ASP.NET one on its first model
+    /// load and installs System.Web's configuration system, which hides the tests' own config (and
+    /// so the service endpoint) from WCF. The program's default domain is not affected. The
+    /// configuration system is put back once, after that first load.
+    /// </summary>
+    [SetUpFixture]
+    public class KeepTestConfiguration
+    {
+        [OneTimeSetUp]
+        public void LoadModelOnce()
+        {
+            FieldInfo configSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
+            object own = configSystem.GetValue(null);
+            new PlaybackEntities1(FilterDataFcd.conn).Dispose();
+            configSystem.SetValue(null, own);
+        }
+    }
+
+    /// <summary>
     /// A fresh Playback.dbs made from the shipped schema, in the folder the program's relative
     /// connection string resolves to.
     /// </summary>
