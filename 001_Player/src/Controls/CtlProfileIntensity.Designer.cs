@@ -71,7 +71,7 @@ namespace Player.Controls
             this.lblDescription.AutoEllipsis = true;
             this.lblDescription.Location = new System.Drawing.Point(210, 7);
             this.lblDescription.Name = "lblDescription";
-            this.lblDescription.Size = new System.Drawing.Size(377, 15);
+            this.lblDescription.Size = new System.Drawing.Size(337, 15);
             this.lblDescription.TabIndex = 2;
             // 
             // CtlProfileIntensity
@@ -82,7 +82,7 @@ namespace Player.Controls
             this.Controls.Add(this.nudLevel);
             this.Controls.Add(this.lblCategory);
             this.Name = "CtlProfileIntensity";
-            this.Size = new System.Drawing.Size(590, 28);
+            this.Size = new System.Drawing.Size(550, 24);
             ((System.ComponentModel.ISupportInitialize)(this.nudLevel)).EndInit();
             this.ResumeLayout(false);
 
