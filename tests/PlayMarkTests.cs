@@ -1,0 +1,233 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using AxWMPLib;
+using NUnit.Framework;
+using Player;
+using Player.Controls;
+using PlayerBus;
+
+namespace Tests
+{
+    /// <summary>
+    /// Playing a movie through a filter (FrmPlayMovie) and making marks in the View and Mark tab of
+    /// FrmFilterManagement, on the media player stand-in's clock.
+    /// </summary>
+    [TestFixture, Apartment(ApartmentState.STA)]
+    public class PlayMarkTests
+    {
+        [SetUp]
+        public void FreshDatabase()
+        {
+            TestDatabase.Fresh();
+            GlobalSession.CurrentUser = "ann";
+        }
+
+        [TearDown]
+        public void ResetStartupAction()
+        {
+            FrmFilterManagement.StartupAction = StartupAction.ExitApp;
+        }
+
+        [Test]
+        public void PlayingThroughAFilterSkipsAndMutesOnlyTheMarksEnabledForTheProfile()
+        {
+            TestDatabase.NewFilter("Evening",
+                TestDatabase.Mark(10, 20, 2, 5, PlayerBus.FilterAction.SkipScene),
+                TestDatabase.Mark(30, 40, 1, 5, PlayerBus.FilterAction.MuteSound),
+                TestDatabase.Mark(50, 60, 2, 5, PlayerBus.FilterAction.SkipScene));
+            StoreProfileWithMarkDisabled("Ann", 50);
+
+            using (new Dialogs())
+            using (FrmPlayMovie form = new FrmPlayMovie())
+            {
+                form.Show();
+                Inside.Get<ComboBox>(form, "cboFilters").SelectedIndex = 0;
+                Inside.Get<ComboBox>(form, "cboProfiles").SelectedIndex = 0;
+                AxWindowsMediaPlayer media = Media(Inside.Get<CtlPlayer>(form, "ctlPlayer"));
+
+                Assert.That(PlayFrom(media, 9, 2), Is.InRange(20.0, 22.0));
+                PlayFrom(media, 31, 0.5);
+                Assert.IsTrue(media.settings.mute);
+                PlayFrom(media, 39.5, 1);
+                Assert.IsFalse(media.settings.mute);
+                Assert.That(PlayFrom(media, 51, 0.5), Is.LessThan(52.0));
+            }
+        }
+
+        [Test]
+        public void PlayInTheFilterListOpensThePlayerOnThatFilterActingOnAllItsMarks()
+        {
+            TestDatabase.NewFilter("Evening", TestDatabase.Mark(10, 20, 2, 5, PlayerBus.FilterAction.SkipScene));
+            TestDatabase.NewFilter("Morning", TestDatabase.Mark(100, 110, 2, 1, PlayerBus.FilterAction.SkipScene));
+
+            using (new Dialogs())
+            using (FrmFilterManagement form = new FrmFilterManagement())
+            {
+                form.Show();
+                CtlFilterList list = Inside.Get<CtlFilterList>(form, "ctlFilterList");
+                DataGridView grid = Inside.Get<DataGridView>(list, "gridFilters");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.Equals("Morning")).Cells[0];
+                Inside.Click(list, "btnPlay_Click");
+
+                using (FrmPlayMovie play = Application.OpenForms.OfType<FrmPlayMovie>().Single())
+                {
+                    Assert.AreEqual("Morning", Inside.Get<ComboBox>(play, "cboFilters").SelectedItem.ToString());
+                    Assert.That(PlayFrom(Media(Inside.Get<CtlPlayer>(play, "ctlPlayer")), 99, 2), Is.InRange(110.0, 112.0));
+                }
+            }
+        }
+
+        [Test]
+        public void MarksMadeWithTheMarkButtonAreSavedAsANewFilterOfTheDisc()
+        {
+            // Program opens the window this way for the start-up choice "View and Mark".
+            FrmFilterManagement.StartupAction = StartupAction.CreateNewFilter;
+            using (new Dialogs())
+            using (FrmFilterManagement form = new FrmFilterManagement())
+            {
+                form.Show();
+                CtlPlayer player = Inside.Get<CtlPlayer>(form, "ctlMarkingPlayer");
+                Inside.Click(player, "btnPause_Click");
+                Mark(player, 10, 20);
+                Mark(player, 30, 40);
+                Assert.AreEqual("There are currently 2 marks defined", Inside.Get<Label>(form, "lblMarksCreated").Text);
+                Name(form, "Evening");
+                Inside.Click(form, "btnSave_Click");
+
+                Inside.Get<TabControl>(form, "tcFilters").SelectedTab = Inside.Get<TabPage>(form, "tabFilterList");
+                DataGridView grid = Inside.Get<DataGridView>(Inside.Get<CtlFilterList>(form, "ctlFilterList"), "gridFilters");
+                Assert.AreEqual(new object[] { "Evening", "Family movie", 2, "/" }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Take(4).Select(c => c.Value).ToArray());
+            }
+            Filter saved = FilterDataFcd.AllFilters(true).Single();
+            Assert.AreEqual(new[] { "FAMILY_MOVIE", "ann" }, new[] { saved.PlaylistName, saved.FilterCreator });
+            Assert.AreEqual(new[] { "00:00:10.000-00:00:20.000", "00:00:30.000-00:00:40.000" }, Times(saved));
+        }
+
+        [Test]
+        public void MarksMadeWithTheMKeyInFullScreenAreAddedToTheChosenFilter()
+        {
+            TestDatabase.NewFilter("Evening", TestDatabase.Mark(10, 20, 2, 5, PlayerBus.FilterAction.SkipScene));
+
+            using (new Dialogs())
+            using (FrmFilterManagement form = new FrmFilterManagement())
+            {
+                form.Show();
+                Inside.Get<TabControl>(form, "tcFilters").SelectedTab = Inside.Get<TabPage>(form, "tabViewAndMark");
+                Inside.Get<RadioButton>(form, "rbAddToExisting").Checked = true;
+                Inside.Get<ComboBox>(form, "cboFilters").SelectedIndex = 0;
+                CtlPlayer player = Inside.Get<CtlPlayer>(form, "ctlMarkingPlayer");
+                Inside.Click(player, "btnPause_Click");
+                AxWindowsMediaPlayer media = Media(player);
+                media.fullScreen = true;
+                Inside.Pump(0.2);
+                media.Ctlcontrols.currentPosition = 30;
+                Type('m');
+                media.Ctlcontrols.currentPosition = 40;
+                Type('M');
+                media.fullScreen = false;
+                Inside.Click(form, "btnSave_Click");
+            }
+            Assert.AreEqual(new[] { "00:00:10.000-00:00:20.000", "00:00:30.000-00:00:40.000" }, Times(FilterDataFcd.AllFilters(true).Single()));
+        }
+
+        [Test]
+        public void ASaveWithoutAFilterNameOrWithATakenOneIsRefusedAndKeepsTheMarks()
+        {
+            TestDatabase.NewFilter("Evening");
+
+            using (Dialogs dialogs = new Dialogs())
+            using (FrmFilterManagement form = new FrmFilterManagement())
+            {
+                form.Show();
+                Inside.Get<TabControl>(form, "tcFilters").SelectedTab = Inside.Get<TabPage>(form, "tabViewAndMark");
+                CtlPlayer player = Inside.Get<CtlPlayer>(form, "ctlMarkingPlayer");
+                Inside.Click(player, "btnPause_Click");
+                Mark(player, 10, 20);
+                Mark(player, 30, 40);
+                Name(form, "");
+                Inside.Click(form, "btnSave_Click");
+                Assert.AreEqual("Please supply a filter name", dialogs.Messages.Last());
+
+                Name(form, "Evening");
+                Inside.Click(form, "btnSave_Click");
+                Assert.AreEqual("There is already a filter with the name 'Evening'.\r\n\r\nPlease supply a different filter name.", dialogs.Messages.Last());
+                Assert.AreEqual(1, FilterDataFcd.AllFilters(false).Count);
+
+                Name(form, "Late");
+                Inside.Click(form, "btnSave_Click");
+            }
+            Assert.AreEqual(new[] { "00:00:10.000-00:00:20.000", "00:00:30.000-00:00:40.000" }, Times(FilterDataFcd.AllFilters(true).Single(f => f.FilterName == "Late")));
+        }
+
+        /// <summary>
+        /// Stores a profile of 20 linked to the filter marks above its levels, as the Profiles
+        /// dialog's Save does, then turns off its link to the mark that starts at disabledStart.
+        /// </summary>
+        private static void StoreProfileWithMarkDisabled(string name, decimal disabledStart)
+        {
+            using (PlaybackEntities1 session = TestDatabase.Session())
+            {
+                List<FilterMarkIntensity> fmis;
+                FilterDataFcd.AllProfilesAndIntensity(session, out fmis);
+                Profile profile = FilterDataFcd.MakeNewProfile(session, name, fmis);
+                session.SaveChanges();
+                FilterDataFcd.SetAllProfileFilterDefaults(session, profile);
+                session.SaveChanges();
+                session.ProfileFilterMarks.Single(pfm => pfm.FilterMark.StartTime == disabledStart).Enabled = false;
+                session.SaveChanges();
+            }
+        }
+
+        private static AxWindowsMediaPlayer Media(CtlPlayer player)
+        {
+            return Inside.Get<AxWindowsMediaPlayer>(player, "player");
+        }
+
+        /// <summary>Moves the position, lets the player run for the given time and returns the position then.</summary>
+        private static double PlayFrom(AxWindowsMediaPlayer media, double position, double seconds)
+        {
+            media.Ctlcontrols.currentPosition = position;
+            Inside.Pump(seconds);
+            return media.Ctlcontrols.currentPosition;
+        }
+
+        /// <summary>Clicks the mark button (X) of the paused player at the start and at the end.</summary>
+        private static void Mark(CtlPlayer player, double start, double end)
+        {
+            Media(player).Ctlcontrols.currentPosition = start;
+            Inside.Click(player, "pnlMark_Click");
+            Media(player).Ctlcontrols.currentPosition = end;
+            Inside.Click(player, "pnlMark_Click");
+        }
+
+        private static void Name(FrmFilterManagement form, string filterName)
+        {
+            Inside.Get<TextBox>(form, "txtFilterName").Text = filterName;
+            Inside.Get<TextBox>(form, "txtMovieName").Text = "Family movie";
+            Inside.Get<TextBox>(form, "txtMovieDescription").Text = "Sunday evening";
+        }
+
+        private static string[] Times(Filter filter)
+        {
+            return filter.FilterMarks.OrderBy(m => m.StartTime).Select(m => m.StartTimeStr + "-" + m.EndTimeStr).ToArray();
+        }
+
+        /// <summary>
+        /// Types a character as the keyboard does: a WM_CHAR posted to the top window through
+        /// Mono's message queue, where the keyboard hook stand-in watches for it.
+        /// </summary>
+        private static void Type(char key)
+        {
+            Assembly winForms = typeof(Control).Assembly;
+            System.Type msg = winForms.GetType("System.Windows.Forms.Msg");
+            MethodInfo post = winForms.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic,
+                null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+            post.Invoke(null, new object[] { Application.OpenForms[Application.OpenForms.Count - 1].Handle, Enum.ToObject(msg, 0x0102), (IntPtr)key, IntPtr.Zero });
+            Inside.Pump(0.1);
+        }
+    }
+}
