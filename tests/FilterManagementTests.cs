@@ -170,7 +170,7 @@ namespace Tests
                 TestDatabase.Mark(10, 20, 2, 5, PlayerBus.FilterAction.SkipScene),
                 TestDatabase.Mark(30, 40, 2, 3, PlayerBus.FilterAction.SkipScene),
                 TestDatabase.Mark(50, 60, 2, 2, PlayerBus.FilterAction.SkipScene));
-            NewProfile("Adult");
+            TestDatabase.NewProfile("Adult", 20);
             Open();
             CtlFilterMarks marks = Edit("Evening");
             DataGridView grid = Inside.Get<DataGridView>(marks, "gridMarks");
@@ -313,16 +313,11 @@ namespace Tests
             return Inside.Get<CtlFilterMarks>(form, "ctlFilterMarks1");
         }
 
-        static AxWMPLib.AxWindowsMediaPlayer Media(CtlFilterMarks marks)
-        {
-            return Inside.Get<AxWMPLib.AxWindowsMediaPlayer>(Inside.Get<CtlPlayer>(marks, "ctlPlayer1"), "player");
-        }
-
         /// <summary>Plays on from the given second and clicks New Mark.</summary>
         static void NewMark(CtlFilterMarks marks, double seconds)
         {
-            Media(marks).Ctlcontrols.currentPosition = seconds;
-            Media(marks).Ctlcontrols.play();
+            Inside.Media(Inside.Get<CtlPlayer>(marks, "ctlPlayer1")).Ctlcontrols.currentPosition = seconds;
+            Inside.Media(Inside.Get<CtlPlayer>(marks, "ctlPlayer1")).Ctlcontrols.play();
             Inside.Pump(0.3);
             Inside.Click(Inside.Get<CtlPlayer>(marks, "ctlPlayer1"), "btnStart_Click");
         }
@@ -330,8 +325,8 @@ namespace Tests
         /// <summary>Plays on from the given second and clicks Change End.</summary>
         static void ChangeEnd(CtlFilterMarks marks, double seconds)
         {
-            Media(marks).Ctlcontrols.currentPosition = seconds;
-            Media(marks).Ctlcontrols.play();
+            Inside.Media(Inside.Get<CtlPlayer>(marks, "ctlPlayer1")).Ctlcontrols.currentPosition = seconds;
+            Inside.Media(Inside.Get<CtlPlayer>(marks, "ctlPlayer1")).Ctlcontrols.play();
             Inside.Pump(0.3);
             Inside.Click(Inside.Get<CtlPlayer>(marks, "ctlPlayer1"), "btnChangeEnd_Click");
         }
@@ -380,18 +375,6 @@ namespace Tests
         static bool[] ApplyColumn(DataGridView grid)
         {
             return grid.Rows.Cast<DataGridViewRow>().OrderBy(r => ((FilterMark)r.DataBoundItem).StartTime).Select(r => (bool)r.Cells[0].Value).ToArray();
-        }
-
-        /// <summary>A profile made as the profiles dialog makes it: 20 years old, default intensities.</summary>
-        static void NewProfile(string name)
-        {
-            using (PlaybackEntities1 session = TestDatabase.Session())
-            {
-                List<FilterMarkIntensity> intensities;
-                FilterDataFcd.AllProfilesAndIntensity(session, out intensities);
-                FilterDataFcd.MakeNewProfile(session, name, intensities);
-                session.SaveChanges();
-            }
         }
     }
 }

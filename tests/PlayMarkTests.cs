@@ -47,7 +47,7 @@ namespace Tests
                 form.Show();
                 Inside.Get<ComboBox>(form, "cboFilters").SelectedIndex = 0;
                 Inside.Get<ComboBox>(form, "cboProfiles").SelectedIndex = 0;
-                AxWindowsMediaPlayer media = Media(Inside.Get<CtlPlayer>(form, "ctlPlayer"));
+                AxWindowsMediaPlayer media = Inside.Media(Inside.Get<CtlPlayer>(form, "ctlPlayer"));
 
                 Assert.That(PlayFrom(media, 9, 2), Is.InRange(20.0, 22.0));
                 PlayFrom(media, 31, 0.5);
@@ -76,7 +76,7 @@ namespace Tests
                 using (FrmPlayMovie play = Application.OpenForms.OfType<FrmPlayMovie>().Single())
                 {
                     Assert.AreEqual("Morning", Inside.Get<ComboBox>(play, "cboFilters").SelectedItem.ToString());
-                    Assert.That(PlayFrom(Media(Inside.Get<CtlPlayer>(play, "ctlPlayer")), 99, 2), Is.InRange(110.0, 112.0));
+                    Assert.That(PlayFrom(Inside.Media(Inside.Get<CtlPlayer>(play, "ctlPlayer")), 99, 2), Is.InRange(110.0, 112.0));
                 }
             }
         }
@@ -121,7 +121,7 @@ namespace Tests
                 Inside.Get<ComboBox>(form, "cboFilters").SelectedIndex = 0;
                 CtlPlayer player = Inside.Get<CtlPlayer>(form, "ctlMarkingPlayer");
                 Inside.Click(player, "btnPause_Click");
-                AxWindowsMediaPlayer media = Media(player);
+                AxWindowsMediaPlayer media = Inside.Media(player);
                 media.fullScreen = true;
                 Inside.Pump(0.2);
                 media.Ctlcontrols.currentPosition = 30;
@@ -169,22 +169,12 @@ namespace Tests
         /// </summary>
         private static void StoreProfileWithMarkDisabled(string name, decimal disabledStart)
         {
+            TestDatabase.NewProfile(name, 20);
             using (PlaybackEntities1 session = TestDatabase.Session())
             {
-                List<FilterMarkIntensity> fmis;
-                FilterDataFcd.AllProfilesAndIntensity(session, out fmis);
-                Profile profile = FilterDataFcd.MakeNewProfile(session, name, fmis);
-                session.SaveChanges();
-                FilterDataFcd.SetAllProfileFilterDefaults(session, profile);
-                session.SaveChanges();
                 session.ProfileFilterMarks.Single(pfm => pfm.FilterMark.StartTime == disabledStart).Enabled = false;
                 session.SaveChanges();
             }
-        }
-
-        private static AxWindowsMediaPlayer Media(CtlPlayer player)
-        {
-            return Inside.Get<AxWindowsMediaPlayer>(player, "player");
         }
 
         /// <summary>Moves the position, lets the player run for the given time and returns the position then.</summary>
@@ -198,9 +188,9 @@ namespace Tests
         /// <summary>Clicks the mark button (X) of the paused player at the start and at the end.</summary>
         private static void Mark(CtlPlayer player, double start, double end)
         {
-            Media(player).Ctlcontrols.currentPosition = start;
+            Inside.Media(player).Ctlcontrols.currentPosition = start;
             Inside.Click(player, "pnlMark_Click");
-            Media(player).Ctlcontrols.currentPosition = end;
+            Inside.Media(player).Ctlcontrols.currentPosition = end;
             Inside.Click(player, "pnlMark_Click");
         }
 

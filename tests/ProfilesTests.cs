@@ -52,7 +52,7 @@ namespace Tests
         public void AChangeOfBirthYearReappliesTheDefaultsToTheLevelsAndTheMarks()
         {
             TestDatabase.NewFilter("Evening", TestDatabase.Mark(10, 20, 2, 3, PlayerBus.FilterAction.SkipScene));
-            StoreProfile("Sam", 20);
+            TestDatabase.NewProfile("Sam", 20);
             Assert.AreEqual(0, Applied("Sam").Length);
 
             string age = null;
@@ -80,7 +80,7 @@ namespace Tests
             TestDatabase.NewFilter("Evening",
                 TestDatabase.Mark(10, 20, 2, 3, PlayerBus.FilterAction.SkipScene),
                 TestDatabase.Mark(50, 60, 3, 5, PlayerBus.FilterAction.SkipScene));
-            StoreProfile("Sam", 8);
+            TestDatabase.NewProfile("Sam", 8);
             Assert.AreEqual(new[] { 10m, 50m }, Applied("Sam"));
 
             string description = null;
@@ -162,22 +162,6 @@ namespace Tests
         private static string[] Levels(CtlProfile row)
         {
             return Intensities(row).Select(r => Inside.Get<Label>(r, "lblCategory").Text + " " + Inside.Get<NumericUpDown>(r, "nudLevel").Value + " " + Inside.Get<Label>(r, "lblDescription").Text).ToArray();
-        }
-
-        /// <summary>Stores a profile of the given age with its age defaults, linked to the marks above them.</summary>
-        private static void StoreProfile(string name, int age)
-        {
-            using (PlaybackEntities1 session = TestDatabase.Session())
-            {
-                List<FilterMarkIntensity> fmis;
-                FilterDataFcd.AllProfilesAndIntensity(session, out fmis);
-                Profile profile = FilterDataFcd.MakeNewProfile(session, name, fmis);
-                profile.Year = DateTime.Today.Year - age;
-                FilterDataFcd.SetAgeDefaults(profile, session, fmis);
-                session.SaveChanges();
-                FilterDataFcd.SetAllProfileFilterDefaults(session, profile);
-                session.SaveChanges();
-            }
         }
 
         /// <summary>The stored birth year and the level of each category in sort order.</summary>

@@ -75,6 +75,25 @@ namespace Tests
             return mark;
         }
 
+        /// <summary>
+        /// Stores a profile of the given age with its age defaults, linked to the marks above its
+        /// levels, as the Profiles dialog's Save does.
+        /// </summary>
+        public static void NewProfile(string name, int age)
+        {
+            using (PlaybackEntities1 session = Session())
+            {
+                List<FilterMarkIntensity> fmis;
+                FilterDataFcd.AllProfilesAndIntensity(session, out fmis);
+                Profile profile = FilterDataFcd.MakeNewProfile(session, name, fmis);
+                profile.Year = DateTime.Today.Year - age;
+                FilterDataFcd.SetAgeDefaults(profile, session, fmis);
+                session.SaveChanges();
+                FilterDataFcd.SetAllProfileFilterDefaults(session, profile);
+                session.SaveChanges();
+            }
+        }
+
         /// <summary>Stores a filter with the given marks and returns it with its marks.</summary>
         public static Filter NewFilter(string name, params FilterMark[] marks)
         {
@@ -109,6 +128,12 @@ namespace Tests
         public static void Click(object target, string handler)
         {
             Call(target, handler, null, EventArgs.Empty);
+        }
+
+        /// <summary>The media player control inside a CtlPlayer.</summary>
+        public static AxWMPLib.AxWindowsMediaPlayer Media(Player.Controls.CtlPlayer player)
+        {
+            return Get<AxWMPLib.AxWindowsMediaPlayer>(player, "player");
         }
 
         /// <summary>Lets timers and queued messages run for the given time.</summary>
