@@ -19,7 +19,7 @@ namespace Player
             InitializeComponent();
 
             Logger.LogDebug(this, "Play Movie - starting session entities");
-            session = new PlaybackEntities1("metadata=res://*/Playback.csdl|res://*/Playback.ssdl|res://*/Playback.msl;provider=System.Data.SQLite;provider connection string='data source=Playback.dbs'");
+            session = new PlaybackEntities1(FilterDataFcd.conn);
         }
 
         private void FrmPlayMovie_Load(object sender, EventArgs e)

@@ -25,7 +25,7 @@ namespace Player.Dialogs
             Logger.LogDebug(this, "Profiles - initialising controls");
             InitializeComponent();
 
-            pe = new PlaybackEntities1("metadata=res://*/Playback.csdl|res://*/Playback.ssdl|res://*/Playback.msl;provider=System.Data.SQLite;provider connection string='data source=Playback.dbs'");
+            pe = new PlaybackEntities1(FilterDataFcd.conn);
         }
 
         private void FrmProfiles_Load(object sender, EventArgs e)
