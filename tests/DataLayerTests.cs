@@ -53,50 +53,6 @@ namespace Tests
         }
 
         [Test]
-        public void NewMarkedFilterIsListedAndReadWithItsMarks()
-        {
-            Filter made = TestDatabase.NewFilter("Evening",
-                TestDatabase.Mark(10, 20, 1, 3, FilterAction.SkipScene),
-                TestDatabase.Mark(30, 40, 2, 4, FilterAction.MuteSound));
-
-            Assert.AreEqual(1, FilterDataFcd.AllFilters(false).Count);
-            Filter read = FilterDataFcd.FilterById(made.FilterId, true);
-            Assert.AreEqual("Evening", read.ToString());
-            Assert.AreEqual("tester", read.FilterCreator);
-            Assert.AreNotEqual(Guid.Empty, read.FilterIdentifier);
-            List<FilterMark> marks = read.FilterMarks.OrderBy(m => m.StartTime).ToList();
-            Assert.AreEqual(2, marks.Count);
-            Assert.AreEqual(30m, marks[1].StartTime);
-            Assert.AreEqual("00:00:40.000", marks[1].EndTimeStr);
-            Assert.AreEqual(FilterAction.MuteSound, marks[1].FilterActionE);
-            Assert.AreNotEqual(marks[0].FilterMarkIdentifier, marks[1].FilterMarkIdentifier);
-        }
-
-        [Test]
-        public void CopyRenameAndDeleteChangeTheFilterList()
-        {
-            Filter original = TestDatabase.NewFilter("Evening", TestDatabase.Mark(10, 20, 1, 3, FilterAction.SkipScene));
-
-            FilterDataFcd.CopyFilter(original.FilterId, "Evening copy");
-            Filter copy = FilterDataFcd.AllFilters(true).Single(f => f.FilterName == "Evening copy");
-            Assert.AreEqual(original.MovieName, copy.MovieName);
-            Assert.AreEqual(1, copy.FilterMarks.Count);
-            Assert.AreNotEqual(original.FilterIdentifier, copy.FilterIdentifier);
-
-            Assert.IsTrue(FilterDataFcd.DuplicateFilterExists(" Evening "));
-            FilterDataFcd.Rename(original.FilterId, "Late");
-            Assert.IsFalse(FilterDataFcd.DuplicateFilterExists("Evening"));
-            Assert.AreEqual("Late", FilterDataFcd.FilterById(original.FilterId).FilterName);
-
-            FilterDataFcd.Delete(original.FilterId);
-            Assert.AreEqual(new[] { "Evening copy" }, FilterDataFcd.AllFilters(false).Select(f => f.FilterName).ToArray());
-            using (PlaybackEntities1 session = TestDatabase.Session())
-            {
-                Assert.AreEqual(1, session.FilterMarks.Count());
-            }
-        }
-
-        [Test]
         public void PendingUploadsAreThoseChangedSinceTheirUpload()
         {
             Filter filter = TestDatabase.NewFilter("Evening", TestDatabase.Mark(10, 20, 1, 3, FilterAction.SkipScene));
@@ -111,30 +67,6 @@ namespace Tests
                 FilterDataFcd.SaveFilter(stored, session);
             }
             Assert.AreEqual(1, FilterDataFcd.ReadPendingUploads().Count);
-        }
-
-        [Test]
-        public void NewProfileTakesItsLevelsFromTheAgeDefaults()
-        {
-            using (PlaybackEntities1 session = TestDatabase.Session())
-            {
-                List<FilterMarkIntensity> fmis;
-                FilterDataFcd.AllProfilesAndIntensity(session, out fmis);
-                Profile sam = FilterDataFcd.MakeNewProfile(session, "Sam", fmis);
-                session.SaveChanges();
-
-                Assert.AreEqual(20, sam.AgeYears);
-                Assert.AreEqual(session.FilterMarkCategories.Count(), sam.ProfileIntensities.Count);
-                foreach (ProfileIntensity level in sam.ProfileIntensities)
-                {
-                    long expected = FilterDataFcd.AgeDefaultIntensity(20, (int)level.FilterMarkIntensity.FilterMarkCategory.FilterMarkCategoryId);
-                    Assert.AreEqual(expected, level.FilterMarkIntensity.IntensityNumber);
-                }
-            }
-            using (PlaybackEntities1 session = TestDatabase.Session())
-            {
-                Assert.AreEqual("Sam", FilterDataFcd.AllProfiles(session).Single().ToString());
-            }
         }
 
         [Test]

@@ -59,7 +59,7 @@ namespace Tests
             Inside.Click(list, "btnDelete_Click");
             Choose("Dawn");
             AnswerName("Evening copy");
-            Inside.Click(list, "btnRename_Click");
+            Inside.Click(list, "btnCopy_Click");
 
             Assert.AreEqual(new[] {
                 "Are you sure you want to delete\r\n\r\n\"Evening\"?",
@@ -68,6 +68,10 @@ namespace Tests
             CollectionAssert.AreEqual(new[] { "Dawn", "Evening copy" }, ListedFilters());
             CollectionAssert.AreEquivalent(new[] { "Dawn", "Evening copy" }, FilterDataFcd.AllFilters(false).Select(f => f.FilterName));
             Assert.AreEqual(1, FilterDataFcd.AllFilters(true).Single(f => f.FilterName == "Evening copy").FilterMarks.Count);
+            using (PlaybackEntities1 session = TestDatabase.Session())
+            {
+                Assert.AreEqual(1, session.FilterMarks.Count());
+            }
         }
 
         [Test]

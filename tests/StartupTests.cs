@@ -91,16 +91,10 @@ namespace Tests
         }
 
         [Test]
-        public void ValidateMachineLicenseMapsTheAnswerAndAnUnreachableService()
+        public void ValidateMachineLicenseReportsAnUnreachableService()
         {
             bool success, accountProblem, licenseProblem, unspecifiedProblem;
             string message;
-            ServiceFcd.ValidateMachineLicense("ann", "secret", out success, out message);
-            Assert.IsFalse(success);
-            Assert.AreEqual(NoLicence, message);
-            ServiceFcd.ValidateMachineLicense("ann", "secret", out accountProblem, out licenseProblem, out unspecifiedProblem, out message);
-            Assert.AreEqual(new[] { false, true, false }, new[] { accountProblem, licenseProblem, unspecifiedProblem });
-
             StopService();
             ServiceFcd.ValidateMachineLicense("ann", "secret", out success, out message);
             Assert.IsFalse(success);

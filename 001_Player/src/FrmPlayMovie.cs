@@ -56,8 +56,7 @@ namespace Player
         }
 
         /// <summary>
-        /// Chooses the filter with this id as if the user had picked it. A filter the list does
-        /// not hold is read and added.
+        /// Chooses the filter with this id as if the user had picked it.
         /// </summary>
         public void SetFilter(int filterId)
         {
@@ -67,15 +66,10 @@ namespace Player
                 if (f.FilterId == filterId)
                 {
                     cboFilters.SelectedItem = f;
-                    Logger.LogDebug(this, "Play Movie - SetFilter DONE");
-                    return;
+                    break;
                 }
             }
-
-            Filter added = FilterDataFcd.FilterById(filterId, true);
-            cboFilters.Items.Add(added);
-            cboFilters.SelectedItem = added;
-            Logger.LogDebug(this, "Play Movie - SetFilter added DONE");
+            Logger.LogDebug(this, "Play Movie - SetFilter DONE");
         }
 
         /// <summary>

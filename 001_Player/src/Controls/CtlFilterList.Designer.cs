@@ -67,7 +67,6 @@ namespace Player.Controls
             this.gridFilters.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gridFilters.Size = new System.Drawing.Size(907, 547);
             this.gridFilters.TabIndex = 0;
-            this.gridFilters.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridFilters_CellDoubleClick);
             // 
             // colFilterName
             // 

@@ -36,23 +36,11 @@ namespace Player.Controls
         }
 
         /// <summary>
-        /// Reads the filter list again. The column the user sorted by is kept; the first load is
-        /// sorted by filter name.
+        /// Reads the filter list again, sorted by filter name.
         /// </summary>
         public void Reload()
         {
             Logger.LogDebug(this, "Filter List - Reload starting");
-            DataGridViewColumn sortColumn = gridFilters.SortedColumn;
-            ListSortDirection sortDirection = ListSortDirection.Ascending;
-            if (sortColumn == null)
-            {
-                sortColumn = colFilterName;
-            }
-            else if (gridFilters.SortOrder == SortOrder.Descending)
-            {
-                sortDirection = ListSortDirection.Descending;
-            }
-
             try
             {
                 gridFilters.Rows.Clear();
@@ -69,7 +57,7 @@ namespace Player.Controls
                 throw;
             }
 
-            gridFilters.Sort(sortColumn, sortDirection);
+            gridFilters.Sort(colFilterName, ListSortDirection.Ascending);
             Logger.LogDebug(this, "Filter List - Reload DONE");
         }
 
@@ -106,13 +94,6 @@ namespace Player.Controls
             Logger.LogDebug(this, "Filter List - play DONE");
         }
 
-        private void gridFilters_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            // A double-click on the header row does nothing.
-            if (e.RowIndex < 0) return;
-            btnEdit_Click(sender, e);
-        }
-
         private void btnCopy_Click(object sender, EventArgs e)
         {
             Logger.LogDebug(this, "Filter List - copy clicked");
@@ -135,9 +116,7 @@ namespace Player.Controls
             if (f == null) return;
 
             string newName = FrmAskName.AskName("Rename Filter", "New name of the filter", f.FilterName);
-            // The same name again changes nothing.
-            if (String.IsNullOrEmpty(newName) || newName == f.FilterName) return;
-            if (!NameIsFree(newName)) return;
+            if (String.IsNullOrEmpty(newName)) return;
 
             FilterDataFcd.Rename(f.FilterId, newName);
             Reload();
@@ -159,7 +138,7 @@ namespace Player.Controls
         }
 
         /// <summary>
-        /// Filter names are kept unique, as when a filter is saved.
+        /// A copy is a new filter, so its name must be free, as when a new filter is saved.
         /// </summary>
         private bool NameIsFree(string name)
         {
