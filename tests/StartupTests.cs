@@ -35,6 +35,10 @@ namespace Tests
             StringAssert.StartsWith("PlayerService listening", service.StandardOutput.ReadLine());
         }
 
+        /// <summary>
+        /// Mono's HttpWebRequest can reuse a kept-alive connection to the killed process and then
+        /// wait out the whole send timeout, so the pooled connections to it are closed as well.
+        /// </summary>
         [TearDown]
         public void StopService()
         {
@@ -43,6 +47,7 @@ namespace Tests
                 service.Kill();
                 service.WaitForExit();
             }
+            System.Net.ServicePointManager.FindServicePoint(new Uri(PlayerService.Program.DefaultAddress)).CloseConnectionGroup(null);
         }
 
         [Test]
