@@ -33,9 +33,10 @@ namespace Tests
         }
 
         [Test]
-        public void PlayingThroughAFilterSkipsAndMutesOnlyTheMarksEnabledForTheProfile()
+        public void ThePlayWindowWaitsForPlayThenSkipsAndMutesOnlyTheMarksEnabledForTheProfile()
         {
             TestDatabase.NewFilter("Evening",
+                TestDatabase.Mark(1, 3, 2, 5, PlayerBus.FilterAction.SkipScene),
                 TestDatabase.Mark(10, 20, 2, 5, PlayerBus.FilterAction.SkipScene),
                 TestDatabase.Mark(30, 40, 1, 5, PlayerBus.FilterAction.MuteSound),
                 TestDatabase.Mark(50, 60, 2, 5, PlayerBus.FilterAction.SkipScene));
@@ -45,9 +46,15 @@ namespace Tests
             using (FrmPlayMovie form = new FrmPlayMovie())
             {
                 form.Show();
+                AxWindowsMediaPlayer media = Inside.Media(Inside.Get<CtlPlayer>(form, "ctlPlayer"));
+                Inside.Pump(0.5);
+                Assert.AreEqual(WMPLib.WMPPlayState.wmppsPaused, media.playState);
+                Assert.AreEqual(0, media.Ctlcontrols.currentPosition, 0.01);
                 Inside.Get<ComboBox>(form, "cboFilters").SelectedIndex = 0;
                 Inside.Get<ComboBox>(form, "cboProfiles").SelectedIndex = 0;
-                AxWindowsMediaPlayer media = Inside.Media(Inside.Get<CtlPlayer>(form, "ctlPlayer"));
+                Inside.Click(Inside.Get<CtlPlayer>(form, "ctlPlayer"), "btnPlay_Click");
+                Inside.Pump(1.5);
+                Assert.That(media.Ctlcontrols.currentPosition, Is.InRange(3.0, 4.5));
 
                 Assert.That(PlayFrom(media, 9, 2), Is.InRange(20.0, 22.0));
                 PlayFrom(media, 31, 0.5);
@@ -76,6 +83,7 @@ namespace Tests
                 using (FrmPlayMovie play = Application.OpenForms.OfType<FrmPlayMovie>().Single())
                 {
                     Assert.AreEqual("Morning", Inside.Get<ComboBox>(play, "cboFilters").SelectedItem.ToString());
+                    Inside.Click(Inside.Get<CtlPlayer>(play, "ctlPlayer"), "btnPlay_Click");
                     Assert.That(PlayFrom(Inside.Media(Inside.Get<CtlPlayer>(play, "ctlPlayer")), 99, 2), Is.InRange(110.0, 112.0));
                 }
             }
@@ -108,9 +116,9 @@ namespace Tests
         }
 
         [Test]
-        public void MarksMadeWithTheMKeyInFullScreenAreAddedToTheChosenFilter()
+        public void MarksMadeWithTheMKeyInFullScreenAreAddedToTheChosenFilterWhichIsBackedUpAgain()
         {
-            TestDatabase.NewFilter("Evening", TestDatabase.Mark(10, 20, 2, 5, PlayerBus.FilterAction.SkipScene));
+            FilterDataFcd.MarkUpload(TestDatabase.NewFilter("Evening", TestDatabase.Mark(10, 20, 2, 5, PlayerBus.FilterAction.SkipScene)));
 
             using (new Dialogs())
             using (FrmFilterManagement form = new FrmFilterManagement())
@@ -128,10 +136,16 @@ namespace Tests
                 Type('m');
                 media.Ctlcontrols.currentPosition = 40;
                 Type('M');
+                media.Ctlcontrols.currentPosition = 50;
+                Type('m');
+                media.Ctlcontrols.currentPosition = 60;
+                Type('m');
                 media.fullScreen = false;
                 Inside.Click(form, "btnSave_Click");
             }
-            Assert.AreEqual(new[] { "00:00:10.000-00:00:20.000", "00:00:30.000-00:00:40.000" }, Times(FilterDataFcd.AllFilters(true).Single()));
+            Filter saved = FilterDataFcd.ReadPendingUploads().Single();
+            Assert.AreEqual(new[] { "00:00:10.000-00:00:20.000", "00:00:30.000-00:00:40.000", "00:00:50.000-00:01:00.000" }, Times(saved));
+            Assert.AreEqual(3, saved.FilterMarks.Select(m => m.FilterMarkIdentifier).Where(id => id != Guid.Empty).Distinct().Count());
         }
 
         [Test]

@@ -246,12 +246,14 @@ namespace Player
                 // add to selected filter
                 foreach (FilterMark fm in newMarks)
                 {
+                    fm.FilterMarkIdentifier = Guid.NewGuid();
                     f.FilterMarks.Add(fm);
                     // Each new mark is attached to the filter's collection and also added to the
                     // session before the single SaveChanges call. The filter name is overwritten
                     // without a duplicate check, because that check runs only in create-new mode.
                     session.AddToFilterMarks(fm);
                 }
+                f.ModifiedDate = DateTime.Now;
                 session.SaveChanges();
             }
             else

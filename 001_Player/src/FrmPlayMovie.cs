@@ -26,8 +26,9 @@ namespace Player
         {
             Logger.LogDebug(this, "Play Movie - loading");
             // The player is initialised first: the filters are looked up by the label of the
-            // disc it found.
-            ctlPlayer.Initialise(false, false);
+            // disc it found. The disc is left paused until the viewer has chosen a filter and a
+            // profile and presses play.
+            ctlPlayer.Initialise(false, false, true);
             LoadFilters();
             LoadProfiles();
             Logger.LogDebug(this, "Play Movie - loading DONE");
