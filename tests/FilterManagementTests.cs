@@ -150,21 +150,74 @@ namespace Tests
         }
 
         [Test]
-        public void DeletingAMarkRemovesItFromTheFilter()
+        public void DeletingTheMarkInTheLastRowRemovesItAndItsProfileLinksOnSave()
         {
             Filter evening = TestDatabase.NewFilter("Evening",
+                TestDatabase.Mark(10, 20, 1, 3, PlayerBus.FilterAction.SkipScene),
+                TestDatabase.Mark(30, 40, 2, 4, PlayerBus.FilterAction.MuteSound),
+                TestDatabase.Mark(50, 60, 2, 4, PlayerBus.FilterAction.MuteSound));
+            TestDatabase.NewProfile("Sam", 8);
+            Open();
+            CtlFilterMarks marks = Edit("Evening");
+
+            SetCurrentMark(marks, 2);
+            dialogs.Answers.Enqueue(DialogResult.Yes);
+            Inside.Get<ToolStripMenuItem>(marks, "deleteToolStripMenuItem").PerformClick();
+            Inside.Click(form, "btnSave_Click");
+
+            Assert.AreEqual("Are you sure you want to delete\r\n\r\n\"scene at 50\"?", dialogs.Messages.Single());
+            Assert.AreEqual(2, Inside.Get<DataGridView>(marks, "gridMarks").Rows.Count);
+            Assert.AreEqual(new[] { 10m, 30m }, FilterDataFcd.FilterById(evening.FilterId, true).FilterMarks.Select(m => m.StartTime).OrderBy(t => t).ToArray());
+            using (PlaybackEntities1 session = TestDatabase.Session())
+            {
+                Assert.AreEqual(new[] { 10m, 30m }, session.ProfileFilterMarks.Select(p => p.FilterMark.StartTime).OrderBy(t => t).ToArray());
+            }
+        }
+
+        [Test]
+        public void AClickOnAnIntensityCellShowsTheListWhoseEntrySetsTheIntensityAndAClickElsewhereHidesIt()
+        {
+            TestDatabase.NewFilter("Evening",
+                TestDatabase.Mark(10, 20, 2, 3, PlayerBus.FilterAction.SkipScene),
+                TestDatabase.Mark(30, 40, 2, 4, PlayerBus.FilterAction.MuteSound));
+            Open();
+            CtlFilterMarks marks = Edit("Evening");
+            DataGridView grid = Inside.Get<DataGridView>(marks, "gridMarks");
+            ListBox list = Inside.Get<ListBox>(marks, "lbIntensities");
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns["Intensity"].Index, 1, false);
+            System.Drawing.Point intensity = new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
+
+            Inside.MouseClick(grid, intensity);
+            Assert.IsTrue(list.Visible);
+            Inside.MouseClick(grid, new System.Drawing.Point(intensity.X, grid.GetRowDisplayRectangle(1, false).Bottom + 20));
+            Assert.IsFalse(list.Visible);
+            Inside.MouseClick(grid, intensity);
+            System.Drawing.Rectangle entry = list.GetItemRectangle(1);
+            Inside.MouseClick(list, new System.Drawing.Point(entry.X + 5, entry.Y + entry.Height / 2));
+
+            Assert.IsFalse(list.Visible);
+            Assert.AreEqual("2 - Moderate", grid.Rows[1].Cells["Intensity"].FormattedValue);
+            Assert.AreEqual(2, ((FilterMark)grid.Rows[1].DataBoundItem).Intensity);
+        }
+
+        [Test]
+        public void AnEditedLanguageDescriptionIsHiddenAgainWhenTheEditEndsAfterTheCurrentMarkHasMoved()
+        {
+            FilterDataFcd.SaveSettings("5", true, false);
+            TestDatabase.NewFilter("Evening",
                 TestDatabase.Mark(10, 20, 1, 3, PlayerBus.FilterAction.SkipScene),
                 TestDatabase.Mark(30, 40, 2, 4, PlayerBus.FilterAction.MuteSound));
             Open();
             CtlFilterMarks marks = Edit("Evening");
+            DataGridView grid = Inside.Get<DataGridView>(marks, "gridMarks");
+            grid.CurrentCell = grid.Rows[0].Cells["Description"];
+            Assert.AreEqual("scene at 10", grid.Rows[0].Cells["Description"].FormattedValue);
 
-            SetCurrentMark(marks, 0);
-            dialogs.Answers.Enqueue(DialogResult.Yes);
-            Inside.Click(marks, "deleteToolStripMenuItem_Click");
-            Inside.Click(form, "btnSave_Click");
+            // Mono's grid follows a move of the current mark and only then ends the edit.
+            Inside.Get<BindingSource>(marks, "bsFilterMarks").Position = 1;
 
-            Assert.AreEqual("Are you sure you want to delete\r\n\r\n\"scene at 10\"?", dialogs.Messages.Single());
-            Assert.AreEqual(new[] { 30m }, FilterDataFcd.FilterById(evening.FilterId, true).FilterMarks.Select(m => m.StartTime).ToArray());
+            Assert.AreEqual("***********", grid.Rows[0].Cells["Description"].FormattedValue);
+            Assert.IsFalse(((FilterMark)grid.Rows[0].DataBoundItem).Editing);
         }
 
         [Test]

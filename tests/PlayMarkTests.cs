@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using AxWMPLib;
@@ -226,11 +225,7 @@ namespace Tests
         /// </summary>
         private static void Type(char key)
         {
-            Assembly winForms = typeof(Control).Assembly;
-            System.Type msg = winForms.GetType("System.Windows.Forms.Msg");
-            MethodInfo post = winForms.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic,
-                null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
-            post.Invoke(null, new object[] { Application.OpenForms[Application.OpenForms.Count - 1].Handle, Enum.ToObject(msg, 0x0102), (IntPtr)key, IntPtr.Zero });
+            Inside.Post(Application.OpenForms[Application.OpenForms.Count - 1], 0x0102, (IntPtr)key, IntPtr.Zero);
             Inside.Pump(0.1);
         }
     }

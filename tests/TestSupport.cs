@@ -136,6 +136,28 @@ namespace Tests
             return Get<AxWMPLib.AxWindowsMediaPlayer>(player, "player");
         }
 
+        /// <summary>
+        /// Posts a window message to the control through Mono's message queue, where the window
+        /// system's own mouse and key messages arrive.
+        /// </summary>
+        public static void Post(Control target, int message, IntPtr wParam, IntPtr lParam)
+        {
+            Assembly winForms = typeof(Control).Assembly;
+            Type msg = winForms.GetType("System.Windows.Forms.Msg");
+            MethodInfo post = winForms.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic,
+                null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+            post.Invoke(null, new object[] { target.Handle, Enum.ToObject(msg, message), wParam, lParam });
+        }
+
+        /// <summary>A left-button click at the point (in the control's own coordinates).</summary>
+        public static void MouseClick(Control target, System.Drawing.Point point)
+        {
+            IntPtr at = (IntPtr)((point.Y << 16) | point.X);
+            Post(target, 0x0201, (IntPtr)1, at);
+            Post(target, 0x0202, IntPtr.Zero, at);
+            Pump(0.2);
+        }
+
         /// <summary>Lets timers and queued messages run for the given time.</summary>
         public static void Pump(double seconds)
         {

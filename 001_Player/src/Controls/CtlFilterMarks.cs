@@ -722,6 +722,10 @@ namespace Player.Controls
 
 		private void gridMarks_Click(object sender, EventArgs e)
 		{
+			// Mono raises Click after the clicked Intensity cell has begun its edit and shown the
+			// list, so a click on that cell leaves the list shown.
+			DataGridView.HitTestInfo hit = gridMarks.HitTest(((MouseEventArgs)e).X, ((MouseEventArgs)e).Y);
+			if (gridMarks.IsCurrentCellInEditMode && hit.ColumnIndex == Intensity.Index && hit.RowIndex == gridMarks.CurrentCell.RowIndex) return;
 			lbIntensities.Enabled = false;
 			lbIntensities.Visible = false;
 		}
@@ -745,6 +749,9 @@ namespace Player.Controls
 				session.DeleteObject(pfm);
 			}
 			session.DeleteObject((FilterMark)bsFilterMarks.Current);
+			// Taken out of the bound list first, so the position stays inside the shorter list that
+			// is bound next: Mono's grid moves to the old position when the list is replaced.
+			bsFilterMarks.RemoveCurrent();
 
 			// Rebuilds the local list from the filter, since the local copy still holds the
 			// deleted mark.
@@ -775,7 +782,8 @@ namespace Player.Controls
 				if (bsFilterMarks.Current == null) return;
 			}
 			catch (Exception ex) { return; }
-			((FilterMark)bsFilterMarks.Current).Editing = false;
+			// The edited row's own mark: under Mono the current mark may already be the next row's.
+			((FilterMark)gridMarks.Rows[e.RowIndex].DataBoundItem).Editing = false;
 			gridMarks.Refresh();
 		}
 
