@@ -134,6 +134,25 @@ namespace Tests
         }
 
         [Test]
+        public void AProfileLevelWithoutItsIntensityOrItsCategoryInTheListKeepsWhatItHas()
+        {
+            FilterMarkCategory language = new FilterMarkCategory { FilterMarkCategoryId = 1 };
+            FilterMarkCategory violence = new FilterMarkCategory { FilterMarkCategoryId = 2 };
+            FilterMarkIntensity strong = new FilterMarkIntensity { IntensityNumber = 3, FilterMarkCategory = language };
+            List<FilterMarkIntensity> violenceOnly = new List<FilterMarkIntensity> {
+                new FilterMarkIntensity { IntensityNumber = 1, FilterMarkCategory = violence },
+                new FilterMarkIntensity { IntensityNumber = 4, FilterMarkCategory = violence } };
+
+            ProfileIntensity unlinked = new ProfileIntensity { Intensities = violenceOnly };
+            unlinked.IntensityValue = 2;
+            Assert.AreEqual(new object[] { 1, 1, null }, new object[] { unlinked.IntensityMax, unlinked.IntensityValue, unlinked.FilterMarkIntensity });
+
+            ProfileIntensity outsideTheList = new ProfileIntensity { Intensities = violenceOnly, FilterMarkIntensity = strong };
+            outsideTheList.IntensityValue = 2;
+            Assert.AreEqual(new object[] { 3, 3 }, new object[] { outsideTheList.IntensityMax, outsideTheList.IntensityValue });
+        }
+
+        [Test]
         public void TimeDisplayConverterGoesBothWaysAndRejectsOtherFormats()
         {
             Assert.AreEqual("01:02:05.500", TimeDisplayConverter.AbsoluteTimeToMinuteString(3725.5));

@@ -39,6 +39,7 @@ namespace Tests
                 TestDatabase.Mark(10, 20, 2, 5, PlayerBus.FilterAction.SkipScene),
                 TestDatabase.Mark(30, 40, 1, 5, PlayerBus.FilterAction.MuteSound),
                 TestDatabase.Mark(50, 60, 2, 5, PlayerBus.FilterAction.SkipScene));
+            FilterDataFcd.NewMarkedFilter("Other disc", "about it", "Movie of another disc", "PLAYLIST", "OTHER_DISC", "tester", new List<FilterMark>());
             StoreProfileWithMarkDisabled("Ann", 50);
 
             using (new Dialogs())
@@ -49,6 +50,7 @@ namespace Tests
                 Inside.Pump(0.5);
                 Assert.AreEqual(WMPLib.WMPPlayState.wmppsPaused, media.playState);
                 Assert.AreEqual(0, media.Ctlcontrols.currentPosition, 0.01);
+                CollectionAssert.AreEqual(new[] { "Evening" }, Inside.Get<ComboBox>(form, "cboFilters").Items.Cast<Filter>().Select(f => f.FilterName));
                 Inside.Get<ComboBox>(form, "cboFilters").SelectedIndex = 0;
                 Inside.Get<ComboBox>(form, "cboProfiles").SelectedIndex = 0;
                 Inside.Click(Inside.Get<CtlPlayer>(form, "ctlPlayer"), "btnPlay_Click");

@@ -294,7 +294,7 @@ namespace PlayerBus
 		public static IEnumerable<Filter> MovieFilters(String volumeLabel) 
 		{
 			using (PlaybackEntities1 session = new PlaybackEntities1(conn)) {
-				return session.Filters.Include ("FilterMarks.ProfileFilterMarks.Profile").Select (f => f).ToList ();
+				return session.Filters.Include ("FilterMarks.ProfileFilterMarks.Profile").Where (f => f.DiscLabel == volumeLabel).ToList ();
 			}
 		}
 		// save email and password in setting table

@@ -125,11 +125,11 @@ namespace PlayerBus
         public int IntensityMax {
             get
             {
-                if (this.Intensities == null)
+                if (this.Intensities == null || this.FilterMarkIntensity == null)
                     return 1;
 
 
-                return (int)this.Intensities.Where(i => i.FilterMarkCategory.FilterMarkCategoryId == this.FilterMarkIntensity.FilterMarkCategory.FilterMarkCategoryId).Select(i => i.IntensityNumber).Max();
+                return (int)this.Intensities.Where(i => i.FilterMarkCategory.FilterMarkCategoryId == this.FilterMarkIntensity.FilterMarkCategory.FilterMarkCategoryId).Select(i => i.IntensityNumber).DefaultIfEmpty(this.FilterMarkIntensity.IntensityNumber).Max();
             }
             set { }
         }
@@ -142,7 +142,8 @@ namespace PlayerBus
             }
             set
             {
-                if (this.Intensities == null || this.Intensities.Count == 0) return;
+                // Without a linked intensity there is no category to choose a level from.
+                if (this.Intensities == null || this.Intensities.Count == 0 || this.FilterMarkIntensity == null) return;
 
                 if (this.Intensities.Where(fmi => fmi.IntensityNumber <= value && fmi.FilterMarkCategory.FilterMarkCategoryId == this.FilterMarkIntensity.FilterMarkCategory.FilterMarkCategoryId).Count() > 0)
                 {
@@ -151,7 +152,7 @@ namespace PlayerBus
                     this.FilterMarkIntensity = closenumbers.OrderBy(o => o.IntensityNumber).Last();
                 }
                 else
-                    this.FilterMarkIntensity = this.Intensities.Where(fmi => fmi.IntensityNumber >= value && fmi.FilterMarkCategory.FilterMarkCategoryId == this.FilterMarkIntensity.FilterMarkCategory.FilterMarkCategoryId).OrderBy(o => o.IntensityNumber).First();
+                    this.FilterMarkIntensity = this.Intensities.Where(fmi => fmi.IntensityNumber >= value && fmi.FilterMarkCategory.FilterMarkCategoryId == this.FilterMarkIntensity.FilterMarkCategory.FilterMarkCategoryId).OrderBy(o => o.IntensityNumber).DefaultIfEmpty(this.FilterMarkIntensity).First();
             }
         }
 

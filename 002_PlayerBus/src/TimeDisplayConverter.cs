@@ -7,6 +7,8 @@ namespace PlayerBus
     {
         public static string AbsoluteTimeToMinuteString(double absTime)
         {
+            // Rounded to whole milliseconds first, so 59.9996 carries into the seconds.
+            absTime = Math.Round(absTime, 3);
             var hours = ProcessTimePortion(ref absTime, 3600);
             var minutes = ProcessTimePortion(ref absTime, 60);
             var secondss = ProcessTimePortion(ref absTime, 1);
