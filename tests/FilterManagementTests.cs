@@ -60,9 +60,13 @@ namespace Tests
             Choose("Dawn");
             AnswerName("Evening copy");
             Inside.Click(list, "btnCopy_Click");
+            Choose("Dawn");
+            AnswerName("Evening copy");
+            Inside.Click(list, "btnRename_Click");
 
             Assert.AreEqual(new[] {
                 "Are you sure you want to delete\r\n\r\n\"Evening\"?",
+                "There is already a filter with the name 'Evening copy'.\r\n\r\nPlease supply a different filter name.",
                 "There is already a filter with the name 'Evening copy'.\r\n\r\nPlease supply a different filter name." },
                 dialogs.Messages.ToArray());
             CollectionAssert.AreEqual(new[] { "Dawn", "Evening copy" }, ListedFilters());
@@ -77,7 +81,7 @@ namespace Tests
         [Test]
         public void EditOpensTheFilterMarksTabWithThatFilterChosen()
         {
-            TestDatabase.NewFilter("Evening", TestDatabase.Mark(10, 20, 1, 3, PlayerBus.FilterAction.SkipScene));
+            TestDatabase.NewFilter("Evening");
             TestDatabase.NewFilter("Morning",
                 TestDatabase.Mark(30, 40, 2, 4, PlayerBus.FilterAction.MuteSound),
                 TestDatabase.Mark(50, 60, 4, 2, PlayerBus.FilterAction.SkipScene));
@@ -90,6 +94,11 @@ namespace Tests
             Assert.AreEqual("Movie of Morning", Inside.Get<TextBox>(marks, "txtMovieName").Text);
             CollectionAssert.AreEqual(new[] { "00:00:30.000", "00:00:50.000" },
                 Inside.Get<DataGridView>(marks, "gridMarks").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["startTimeStrDataGridViewTextBoxColumn"].Value));
+
+            Inside.Get<TabControl>(form, "tcFilters").SelectedTab = Inside.Get<TabPage>(form, "tabFilterList");
+            marks = Edit("Evening");
+            Inside.Get<CtlPlayer>(marks, "ctlPlayer1").OnEnd(30);
+            Assert.AreEqual("There is no filter mark selected", dialogs.Messages.Single());
         }
 
         [Test]
@@ -125,11 +134,15 @@ namespace Tests
         }
 
         [Test]
-        public void SaveIsRefusedForAMarkWithoutEndCategoryOrIntensity()
+        public void SaveIsRefusedForAnotherFiltersNameOrAMarkWithoutEndCategoryOrIntensity()
         {
             Filter evening = TestDatabase.NewFilter("Evening", TestDatabase.Mark(10, 20, 1, 3, PlayerBus.FilterAction.SkipScene));
+            TestDatabase.NewFilter("Morning");
             Open();
             CtlFilterMarks marks = Edit("Evening");
+            Inside.Get<TextBox>(marks, "txtFilterName").Text = "Morning";
+            Inside.Click(form, "btnSave_Click");
+            Inside.Get<TextBox>(marks, "txtFilterName").Text = "Evening";
             NewMark(marks, 100);
 
             Inside.Click(form, "btnSave_Click");
@@ -141,6 +154,7 @@ namespace Tests
             Inside.Click(form, "btnSave_Click");
 
             Assert.AreEqual(new[] {
+                "There is already a filter with the name 'Morning'.\r\n\r\nPlease supply a different filter name.",
                 "One or more filter marks has a start time before its end time. Set the start time(s) to before the end time(s) then click Save again.",
                 "One or more filter marks does not have a category. Select a category and then click Save again.",
                 "One or more filter marks does not have a filter intensity. Select a filter intensity and then click Save again." },

@@ -174,8 +174,19 @@ namespace Tests
 
                 Name(form, "Late");
                 Inside.Click(form, "btnSave_Click");
+
+                Inside.Get<RadioButton>(form, "rbAddToExisting").Checked = true;
+                ComboBox filters = Inside.Get<ComboBox>(form, "cboFilters");
+                filters.SelectedItem = filters.Items.Cast<Filter>().Single(f => f.FilterName == "Evening");
+                Mark(player, 50, 60);
+                Name(form, "Late");
+                Inside.Click(form, "btnSave_Click");
+                Assert.AreEqual("There is already a filter with the name 'Late'.\r\n\r\nPlease supply a different filter name.", dialogs.Messages.Last());
+                Name(form, "Evening");
+                Inside.Click(form, "btnSave_Click");
             }
             Assert.AreEqual(new[] { "00:00:10.000-00:00:20.000", "00:00:30.000-00:00:40.000" }, Times(FilterDataFcd.AllFilters(true).Single(f => f.FilterName == "Late")));
+            Assert.AreEqual(new[] { "00:00:50.000-00:01:00.000" }, Times(FilterDataFcd.AllFilters(true).Single(f => f.FilterName == "Evening")));
         }
 
         /// <summary>

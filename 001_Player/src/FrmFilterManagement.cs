@@ -209,8 +209,9 @@ namespace Player
                 MessageBox.Show("Please supply a filter name", "Cannot save", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
-            // ensure that a filter name does not duplicate another filter name
-            if (rbCreateNew.Checked)
+            // ensure that a filter name does not duplicate another filter name; a filter that
+            // marks are added to may keep its own name
+            if (rbCreateNew.Checked || (cboFilters.SelectedItem != null && txtFilterName.Text.Trim() != ((Filter)cboFilters.SelectedItem).FilterName.Trim()))
             {
                 if (FilterDataFcd.DuplicateFilterExists(txtFilterName.Text))
                 {
@@ -249,8 +250,7 @@ namespace Player
                     fm.FilterMarkIdentifier = Guid.NewGuid();
                     f.FilterMarks.Add(fm);
                     // Each new mark is attached to the filter's collection and also added to the
-                    // session before the single SaveChanges call. The filter name is overwritten
-                    // without a duplicate check, because that check runs only in create-new mode.
+                    // session before the single SaveChanges call.
                     session.AddToFilterMarks(fm);
                 }
                 f.ModifiedDate = DateTime.Now;
@@ -376,6 +376,7 @@ namespace Player
             // load profile dialog
             FrmProfiles frm = new FrmProfiles();
             frm.ShowDialog();
+            frm.Dispose();
             // The dialog may have changed profiles or filters, so the visible tab is reloaded
             // afterwards.
             RefreshControls();
@@ -427,6 +428,7 @@ namespace Player
             // load settings dialog
             FrmSettings frm = new FrmSettings();
             frm.ShowDialog();
+            frm.Dispose();
             RefreshControls();
         }
 
@@ -506,6 +508,7 @@ namespace Player
         {
             FrmAbout frm = new FrmAbout();
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void btnBrowse_Click(object sender, EventArgs e)

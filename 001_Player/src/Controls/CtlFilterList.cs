@@ -117,6 +117,7 @@ namespace Player.Controls
 
             string newName = FrmAskName.AskName("Rename Filter", "New name of the filter", f.FilterName);
             if (String.IsNullOrEmpty(newName)) return;
+            if (newName != f.FilterName.Trim() && !NameIsFree(newName)) return;
 
             FilterDataFcd.Rename(f.FilterId, newName);
             Reload();
@@ -138,7 +139,7 @@ namespace Player.Controls
         }
 
         /// <summary>
-        /// A copy is a new filter, so its name must be free, as when a new filter is saved.
+        /// A copy, or a filter given another name, must have a name that no filter has yet.
         /// </summary>
         private bool NameIsFree(string name)
         {

@@ -214,6 +214,11 @@ namespace Player.Controls
 		public void PlayerEnd(double absoluteTime)
 		{
 			if (gridMarks.EditingControl != null) gridMarks.EndEdit();
+			if (bsFilterMarks.Current == null)
+			{
+				MessageBox.Show("There is no filter mark selected");
+				return;
+			}
 			((FilterMark)bsFilterMarks.Current).EndTime = Convert.ToDecimal(absoluteTime);
 			((FilterMark)bsFilterMarks.Current).EndTimeStr = TimeDisplayConverter.AbsoluteTimeToMinuteString(absoluteTime);
 		}
@@ -264,9 +269,13 @@ namespace Player.Controls
 
 		private void btnPlayWithFilter_Click(object sender, EventArgs e)
 		{
+			int seconds;
 			if (bsFilterMarks.Current != null)
 			{
-				ctlPlayer1.PlayFilter((FilterMark)bsFilterMarks.Current, Convert.ToInt32(txtSeconds.Text));
+				if (int.TryParse(txtSeconds.Text, out seconds))
+					ctlPlayer1.PlayFilter((FilterMark)bsFilterMarks.Current, seconds);
+				else
+					MessageBox.Show("Please supply a valid number of seconds");
 			}
 			else
 			{
@@ -276,9 +285,13 @@ namespace Player.Controls
 
 		private void btnPlayWithoutFilter_Click(object sender, EventArgs e)
 		{
+			int seconds;
 			if (bsFilterMarks.Current != null)
 			{
-				ctlPlayer1.PlayNoFilter((FilterMark)bsFilterMarks.Current, Convert.ToInt32(txtSeconds.Text));
+				if (int.TryParse(txtSeconds.Text, out seconds))
+					ctlPlayer1.PlayNoFilter((FilterMark)bsFilterMarks.Current, seconds);
+				else
+					MessageBox.Show("Please supply a valid number of seconds");
 			}
 			else
 			{
@@ -321,9 +334,9 @@ namespace Player.Controls
 
 		bool ValidateFilter()
 		{
-			// Duplicate names are checked only for a filter not yet saved, whose id is not above
-			// zero.
-			if (!(((Filter)cboFilters.SelectedItem).FilterId > 0))
+			// Duplicate names are checked for a filter not yet saved, whose id is not above zero,
+			// and for a saved filter whose name is changed.
+			if (!(((Filter)cboFilters.SelectedItem).FilterId > 0) || txtFilterName.Text.Trim() != ((Filter)cboFilters.SelectedItem).FilterName.Trim())
 			{
 				if (FilterDataFcd.DuplicateFilterExists(txtFilterName.Text))
 				{

@@ -228,7 +228,7 @@ namespace Player.Controls
             Logger.LogDebug(this, "loading minutes from player");
             // The trackbar maximum uses the same hundredths-of-a-minute scale. For example, a 7500
             // s item gives 125 minutes, which becomes 12500.
-            tbMinutes.Maximum = Convert.ToInt32(player.Ctlcontrols.currentItem.duration / 60) * 100;
+            tbMinutes.Maximum = Convert.ToInt32(player.Ctlcontrols.currentItem.duration * 100 / 60);
             Logger.LogDebug(this, "loading minutes DONE");
         }
 
