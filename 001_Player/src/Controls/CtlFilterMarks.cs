@@ -269,9 +269,9 @@ namespace Player.Controls
 
 		private void btnPlayWithFilter_Click(object sender, EventArgs e)
 		{
-			int seconds;
 			if (bsFilterMarks.Current != null)
 			{
+				int seconds;
 				if (int.TryParse(txtSeconds.Text, out seconds))
 					ctlPlayer1.PlayFilter((FilterMark)bsFilterMarks.Current, seconds);
 				else
@@ -285,9 +285,9 @@ namespace Player.Controls
 
 		private void btnPlayWithoutFilter_Click(object sender, EventArgs e)
 		{
-			int seconds;
 			if (bsFilterMarks.Current != null)
 			{
+				int seconds;
 				if (int.TryParse(txtSeconds.Text, out seconds))
 					ctlPlayer1.PlayNoFilter((FilterMark)bsFilterMarks.Current, seconds);
 				else
