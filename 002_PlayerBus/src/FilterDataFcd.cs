@@ -51,27 +51,25 @@ namespace PlayerBus
             newf.PlaylistName = old.PlaylistName;
             foreach (FilterMark fm in old.FilterMarks)
             {
-                FilterMark newf2 = fm;
                 FilterMark newfm = new FilterMark();
-                newfm.CategoryId = newf2.CategoryId;
-                newfm.Description = newf2.Description;
-                newfm.EndTime = newf2.EndTime;
-                newfm.EndTimeStr = newf2.EndTimeStr;
+                newfm.CategoryId = fm.CategoryId;
+                newfm.Description = fm.Description;
+                newfm.EndTime = fm.EndTime;
+                newfm.EndTimeStr = fm.EndTimeStr;
                 newfm.Filter = newf;
                 newfm.FilterMarkIdentifier = Guid.NewGuid();
-                newfm.Intensity = newf2.Intensity;
-                newfm.StartTime = newf2.StartTime;
-                newfm.StartTimeStr = newf2.StartTimeStr;
-                newfm.FilterAction = newf2.FilterAction;
+                newfm.Intensity = fm.Intensity;
+                newfm.StartTime = fm.StartTime;
+                newfm.StartTimeStr = fm.StartTimeStr;
+                newfm.FilterAction = fm.FilterAction;
             }
             using (PlaybackEntities1 session = new PlaybackEntities1(conn))
             {
                 session.AddToFilters(newf);
                 foreach (FilterMark fm in newf.FilterMarks)
                 {
-                    FilterMark newfm = fm;
-                    newfm.Filter = newf;
-                    session.AddToFilterMarks(newfm);
+                    fm.Filter = newf;
+                    session.AddToFilterMarks(fm);
                 }
                 session.SaveChanges();
             }
@@ -184,7 +182,6 @@ namespace PlayerBus
             newf.DiscLabel = diskLabel;
             newf.FilterCreator = creator;
             newf.PlaylistName = playListName;
-            newf.DiscLabel = diskLabel;
             newf.MovieDescription = movieDescription;
 			newf.MovieName = movieName;
             newf.FilterName = filterName;
@@ -483,10 +480,10 @@ namespace PlayerBus
 				}
 			}
 		}
-		public static bool DuplicateFilterExists(String p)
+		public static bool DuplicateFilterExists(String filterName)
 		{
 			using (PlaybackEntities1 session = new PlaybackEntities1(conn)) {
-				IQueryable<Filter> l = session.Filters.Where(f => f.FilterName.TrimStart(new char[] { }).TrimEnd(new char[] { }) == p.Trim());
+				IQueryable<Filter> l = session.Filters.Where(f => f.FilterName.TrimStart(new char[] { }).TrimEnd(new char[] { }) == filterName.Trim());
 				return (l.Count() > 0);
 			}
 		}

@@ -11,10 +11,10 @@ namespace PlayerBus
             absTime = Math.Round(absTime, 3);
             var hours = ProcessTimePortion(ref absTime, 3600);
             var minutes = ProcessTimePortion(ref absTime, 60);
-            var secondss = ProcessTimePortion(ref absTime, 1);
-            var miliseconds = Convert.ToInt32(absTime * 1000);
+            var seconds = ProcessTimePortion(ref absTime, 1);
+            var milliseconds = Convert.ToInt32(absTime * 1000);
 
-            return hours.ToString("00") + ":" + minutes.ToString("00") + ":" + secondss.ToString("00") + "." + miliseconds.ToString("000");
+            return hours.ToString("00") + ":" + minutes.ToString("00") + ":" + seconds.ToString("00") + "." + milliseconds.ToString("000");
         }
 
         static int ProcessTimePortion(ref double absTime, double factor)
