@@ -62,7 +62,7 @@ namespace Tests
                 form.Show();
                 WithProfiles(form, dialog =>
                 {
-                    Inside.Get<ComboBox>(Row(dialog, "Sam"), "newYear").SelectedItem = DateTime.Today.Year - 8;
+                    Inside.Get<ComboBox>(Row(dialog, "Sam"), "cboYears").SelectedItem = DateTime.Today.Year - 8;
                     age = Inside.Get<TextBox>(Row(dialog, "Sam"), "txtAge").Text;
                     levels = Levels(Row(dialog, "Sam"));
                     Inside.Click(dialog, "btnSave_Click");

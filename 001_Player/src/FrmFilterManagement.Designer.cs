@@ -75,7 +75,7 @@ namespace Player
             this.sepHelp = new System.Windows.Forms.ToolStripSeparator();
             this.btnHelp = new System.Windows.Forms.ToolStripDropDownButton();
             this.enJoyWebsiteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.abouToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picLogo)).BeginInit();
             this.tcFilters.SuspendLayout();
@@ -290,7 +290,7 @@ namespace Player
             this.txtMovieDescription.Name = "txtMovieDescription";
             this.txtMovieDescription.Size = new System.Drawing.Size(613, 43);
             this.txtMovieDescription.TabIndex = 1;
-            this.txtMovieDescription.TextChanged += new System.EventHandler(this.txtFilterName_TextChanged_1);
+            this.txtMovieDescription.TextChanged += new System.EventHandler(this.txtFilterName_TextChanged);
             // 
             // gbMarkOption
             // 
@@ -385,7 +385,7 @@ namespace Player
             this.txtFilterName.Name = "txtFilterName";
             this.txtFilterName.Size = new System.Drawing.Size(240, 20);
             this.txtFilterName.TabIndex = 10;
-            this.txtFilterName.TextChanged += new System.EventHandler(this.txtFilterName_TextChanged_1);
+            this.txtFilterName.TextChanged += new System.EventHandler(this.txtFilterName_TextChanged);
             // 
             // lblFilterName
             // 
@@ -414,7 +414,7 @@ namespace Player
             this.txtMovieName.Name = "txtMovieName";
             this.txtMovieName.Size = new System.Drawing.Size(290, 20);
             this.txtMovieName.TabIndex = 12;
-            this.txtMovieName.TextChanged += new System.EventHandler(this.txtFilterName_TextChanged_1);
+            this.txtMovieName.TextChanged += new System.EventHandler(this.txtFilterName_TextChanged);
             // 
             // ctlMarkingPlayer
             // 
@@ -438,7 +438,7 @@ namespace Player
             this.btnHelp.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.btnHelp.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.enJoyWebsiteToolStripMenuItem,
-            this.abouToolStripMenuItem});
+            this.aboutToolStripMenuItem});
             this.btnHelp.Image = ((System.Drawing.Image)(resources.GetObject("btnHelp.Image")));
             this.btnHelp.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnHelp.Name = "btnHelp";
@@ -453,12 +453,12 @@ namespace Player
             this.enJoyWebsiteToolStripMenuItem.TextImageRelation = System.Windows.Forms.TextImageRelation.TextBeforeImage;
             this.enJoyWebsiteToolStripMenuItem.Click += new System.EventHandler(this.enJoyWebsiteToolStripMenuItem_Click);
             // 
-            // abouToolStripMenuItem
+            // aboutToolStripMenuItem
             // 
-            this.abouToolStripMenuItem.Name = "abouToolStripMenuItem";
-            this.abouToolStripMenuItem.Size = new System.Drawing.Size(156, 22);
-            this.abouToolStripMenuItem.Text = "&About";
-            this.abouToolStripMenuItem.Click += new System.EventHandler(this.abouToolStripMenuItem_Click);
+            this.aboutToolStripMenuItem.Name = "aboutToolStripMenuItem";
+            this.aboutToolStripMenuItem.Size = new System.Drawing.Size(156, 22);
+            this.aboutToolStripMenuItem.Text = "&About";
+            this.aboutToolStripMenuItem.Click += new System.EventHandler(this.aboutToolStripMenuItem_Click);
             // 
             // FrmFilterManagement
             // 
@@ -522,7 +522,7 @@ namespace Player
         private ToolStripSeparator sepHelp;
         private ToolStripDropDownButton btnHelp;
         private ToolStripMenuItem enJoyWebsiteToolStripMenuItem;
-        private ToolStripMenuItem abouToolStripMenuItem;
+        private ToolStripMenuItem aboutToolStripMenuItem;
         #endregion
         private PlaybackEntities1 session;
         private List<FilterMark> newMarks = new List<FilterMark>();

@@ -28,7 +28,7 @@ namespace Player
             ctlMarkingPlayer.ShowMessageOnFirstPlay = true;
 
             Logger.LogDebug(this, "Filter Management - starting session entitties");
-            session = new PlaybackEntities1("metadata=res://*/Playback.csdl|res://*/Playback.ssdl|res://*/Playback.msl;provider=System.Data.SQLite;provider connection string='data source=Playback.dbs'");
+            session = new PlaybackEntities1(FilterDataFcd.conn);
             Logger.LogDebug(this, "Filter Management - Loading filters");
             LoadFilters();
             Logger.LogDebug(this, "Filter Management - Loading profiles");
@@ -153,7 +153,7 @@ namespace Player
             {
                 Logger.LogDebug(this, "Filter Management - loading tabViewAndMark controls");
                 // re-initialise objects to prevent TTC
-                session = new PlaybackEntities1("metadata=res://*/Playback.csdl|res://*/Playback.ssdl|res://*/Playback.msl;provider=System.Data.SQLite;provider connection string='data source=Playback.dbs'");
+                session = new PlaybackEntities1(FilterDataFcd.conn);
 
                 Logger.LogDebug(this, "Filter Management - loading tabViewAndMark profiles");
                 // Profiles and filters are reloaded from the session created just above, so the
@@ -272,7 +272,7 @@ namespace Player
             txtMovieName.Text = "";
             lblMarksCreated.Text = "There are currently 0 marks defined";
             // reload filters
-            session = new PlaybackEntities1("metadata=res://*/Playback.csdl|res://*/Playback.ssdl|res://*/Playback.msl;provider=System.Data.SQLite;provider connection string='data source=Playback.dbs'");
+            session = new PlaybackEntities1(FilterDataFcd.conn);
             LoadFilters();
             return true;
         }
@@ -480,7 +480,7 @@ namespace Player
             }
         }
 
-        private void txtFilterName_TextChanged_1(object sender, EventArgs e)
+        private void txtFilterName_TextChanged(object sender, EventArgs e)
         {
             if (!ignoreChange) Dirty();
         }
@@ -504,7 +504,7 @@ namespace Player
             System.Diagnostics.Process.Start("http://www.productsite.example");
         }
 
-        private void abouToolStripMenuItem_Click(object sender, EventArgs e)
+        private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FrmAbout frm = new FrmAbout();
             frm.ShowDialog(this);

@@ -212,7 +212,7 @@ namespace Player
             SetStatus("Analysing dvd drive ...");
             Application.DoEvents();
 
-            WMPLib.IWMPCdrom cdrom = null; ;
+            WMPLib.IWMPCdrom cdrom = null;
 
             if (!string.IsNullOrEmpty(GlobalSession.DriveLetter))
             {

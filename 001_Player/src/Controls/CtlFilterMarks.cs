@@ -44,7 +44,7 @@ namespace Player.Controls
 
 		public void Initialise()
 		{
-			session = new PlaybackEntities1("metadata=res://*/Playback.csdl|res://*/Playback.ssdl|res://*/Playback.msl;provider=System.Data.SQLite;provider connection string='data source=Playback.dbs'");
+			session = new PlaybackEntities1(FilterDataFcd.conn);
 
 			// populate available filter list
 			txtSeconds.Text = FilterDataFcd.DefaultSceneBreak();
@@ -232,12 +232,6 @@ namespace Player.Controls
 			((FilterMark)e.NewObject).FilterMarkCategories = fmcList;
 			((FilterMark)e.NewObject).Session = session;
 			((FilterMark)e.NewObject).currentProfile = (Profile)cboProfiles.SelectedItem;
-
-			List<Profile> pList = new List<Profile>();
-			foreach (object o in cboProfiles.Items)
-			{
-				pList.Add((Profile)o);
-			}
 		}
 
 		private void gridMarks_DataError(object sender, DataGridViewDataErrorEventArgs e)
@@ -444,7 +438,6 @@ namespace Player.Controls
 			if (lastProfile == null) return;
 
 			bool found;
-			ProfileFilterMark pfm2;
 			foreach (FilterMark fm in bsFilterMarks.CurrencyManager.List)
 			{
 				found = false;
@@ -514,7 +507,7 @@ namespace Player.Controls
 
 				if (prof != null)
 				{
-					if (FilterDataFcd.SetDefaultProfileMarks(session, prof, bsFilterMarks.CurrencyManager.List).Equals(true)) OnDirty();
+					if (FilterDataFcd.SetDefaultProfileMarks(session, prof, bsFilterMarks.CurrencyManager.List)) OnDirty();
 				}
 			}
 			else
@@ -608,12 +601,12 @@ namespace Player.Controls
 					// categories.
 					FilterMarkCategory cat = fmcList.Where(f => f.FilterMarkCategoryId == catID).First();
 
-					List<string> intensitysToList=
+					List<string> intensitiesToList=
 						cat.FilterMarkIntensities.Select(i => i.IntensityNumber.ToString() + " - " + i.IntensityDescription).ToList();
 
 					// The sort is on text, so for example "10 - x" comes before "2 - y".
-					intensitysToList.Sort();
-					foreach (string intensity in intensitysToList)
+					intensitiesToList.Sort();
+					foreach (string intensity in intensitiesToList)
 					{
 						lbIntensities.Items.Add(intensity);
 					}
@@ -818,9 +811,9 @@ namespace Player.Controls
 				gridMarks.UpdateCellValue(Intensity.Index, gridMarks.CurrentCell.RowIndex);
 		}
 
-		internal void SetActive(bool p)
+		internal void SetActive(bool active)
 		{
-			ctlPlayer1.ActivePlayer = p;
+			ctlPlayer1.ActivePlayer = active;
 		}
 	}
 }

@@ -53,7 +53,7 @@ namespace Player.Controls
         private int TrackerPosition = 0;
         private bool ScrollPending = false;
         private int clickCount = 0;
-        private bool stopUpdateingText = false;
+        private bool stopUpdatingText = false;
 
         public CtlPlayer()
         {
@@ -461,9 +461,9 @@ namespace Player.Controls
                 {
                     newVal = TimeDisplayConverter.AbsoluteTimeToMinuteString(player.Ctlcontrols.currentPosition);
                 }
-                // While the position box has focus, stopUpdateingText keeps the ticker from
+                // While the position box has focus, stopUpdatingText keeps the ticker from
                 // overwriting what the user is typing. The progress label still updates.
-                if (!stopUpdateingText)
+                if (!stopUpdatingText)
                     txtStart.Text = newVal;
                 lblProgress.Text = newVal + " / " + player.currentMedia.durationString;
             }
@@ -614,11 +614,11 @@ namespace Player.Controls
 
             // Titles are reached by restarting at position zero and stepping forward with next().
             // The combo item at index n corresponds to n steps.
-            int selectd = cboTitles.SelectedIndex + 1;
+            int selectedTitle = cboTitles.SelectedIndex + 1;
             player.Ctlcontrols.pause();
             player.Ctlcontrols.currentPosition = 0;
             player.Ctlcontrols.play();
-            for (int ctr = 1; ctr < selectd; ctr++)
+            for (int ctr = 1; ctr < selectedTitle; ctr++)
             {
                 player.Ctlcontrols.next();
             }
@@ -656,7 +656,7 @@ namespace Player.Controls
 
             txtStart.Text = start;
             player.Ctlcontrols.currentPosition = TimeDisplayConverter.MinuteStringToAbsoluteTime(start);
-            stopUpdateingText = false;
+            stopUpdatingText = false;
             Logger.LogDebug(this, "SetTimesClicked DONE");
         }
 
@@ -753,7 +753,7 @@ namespace Player.Controls
             {
                 OnStartChange.Invoke(TimeDisplayConverter.MinuteStringToAbsoluteTime(txtStart.Text));
             }
-            stopUpdateingText = false;
+            stopUpdatingText = false;
             Logger.LogDebug(this, "change start clicked DONE");
         }
 
@@ -770,7 +770,7 @@ namespace Player.Controls
             {
                 OnEndChange.Invoke(TimeDisplayConverter.MinuteStringToAbsoluteTime(txtStart.Text));
             }
-            stopUpdateingText = false;
+            stopUpdatingText = false;
             Logger.LogDebug(this, "change end clicked DONE");
         }
 
@@ -818,7 +818,7 @@ namespace Player.Controls
         private void btnSkipLeft_Click(object sender, EventArgs e)
         {
             Logger.LogDebug(this, "skip left clicked");
-            stopUpdateingText = false;
+            stopUpdatingText = false;
             if (picPause.Visible)
             {
                 btnPause_Click(sender, e);
@@ -838,7 +838,7 @@ namespace Player.Controls
         private void btnSkipRight_Click(object sender, EventArgs e)
         {
             Logger.LogDebug(this, "skip right clicked");
-            stopUpdateingText = false;
+            stopUpdatingText = false;
             if (picPause.Visible)
             {
                 btnPause_Click(sender, e);
@@ -857,7 +857,7 @@ namespace Player.Controls
 
         private void txtStart_Enter(object sender, EventArgs e)
         {
-            stopUpdateingText = true;
+            stopUpdatingText = true;
         }
 
         private void txtStart_Leave(object sender, EventArgs e)
@@ -871,7 +871,7 @@ namespace Player.Controls
             string errorMessage;
             if (TimeDisplayConverter.TimeIsValid(txtStart.Text, out errorMessage))
                 player.Ctlcontrols.currentPosition = TimeDisplayConverter.MinuteStringToAbsoluteTime(txtStart.Text);
-            stopUpdateingText = false;
+            stopUpdatingText = false;
             Logger.LogDebug(this, "start texbox left DONE");
 
         }

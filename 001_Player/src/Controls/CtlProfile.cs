@@ -4,15 +4,14 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Collections.Generic;
 using PlayerBus;
 
 namespace Player.Controls
 {
     public class CtlProfile : UserControl
     {
-        private ComboBox newYear;
-        private ComboBox newMonth;
+        private ComboBox cboYears;
+        private ComboBox cboMonths;
         private CtrlProfileIntensities ctrlProfileIntensities;
         private Label lblAge;
         private Label lblProfileName;
@@ -106,8 +105,8 @@ namespace Player.Controls
                 bsMonths.DataSource = months;
 
                 this.txtProfileName.Text = currentProfile.Name;
-                this.newYear.Text = currentProfile.Year.ToString();
-                this.newMonth.Text = currentProfile.Month.ToString();
+                this.cboYears.Text = currentProfile.Year.ToString();
+                this.cboMonths.Text = currentProfile.Month.ToString();
                 this.txtAge.Text = currentProfile.Age;
                 this.ctrlProfileIntensities.BoundProfile = currentProfile;
 
@@ -176,9 +175,9 @@ namespace Player.Controls
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.newYear = new System.Windows.Forms.ComboBox();
+            this.cboYears = new System.Windows.Forms.ComboBox();
             this.bsYears = new System.Windows.Forms.BindingSource(this.components);
-            this.newMonth = new System.Windows.Forms.ComboBox();
+            this.cboMonths = new System.Windows.Forms.ComboBox();
             this.bsMonths = new System.Windows.Forms.BindingSource(this.components);
             this.ctrlProfileIntensities = new Player.Controls.CtrlProfileIntensities();
             this.txtAge = new System.Windows.Forms.TextBox();
@@ -189,31 +188,31 @@ namespace Player.Controls
             ((System.ComponentModel.ISupportInitialize)(this.bsMonths)).BeginInit();
             this.SuspendLayout();
             // 
-            // newYear
+            // cboYears
             // 
-            this.newYear.DataSource = this.bsYears;
-            this.newYear.FormattingEnabled = true;
-            this.newYear.Location = new System.Drawing.Point(195, 11);
-            this.newYear.Name = "newYear";
-            this.newYear.Size = new System.Drawing.Size(54, 21);
-            this.newYear.TabIndex = 15;
-            this.newYear.Tag = "y";
-            this.newYear.SelectedIndexChanged += new System.EventHandler(this.cboYears_SelectedIndexChanged);
+            this.cboYears.DataSource = this.bsYears;
+            this.cboYears.FormattingEnabled = true;
+            this.cboYears.Location = new System.Drawing.Point(195, 11);
+            this.cboYears.Name = "cboYears";
+            this.cboYears.Size = new System.Drawing.Size(54, 21);
+            this.cboYears.TabIndex = 15;
+            this.cboYears.Tag = "y";
+            this.cboYears.SelectedIndexChanged += new System.EventHandler(this.cboYears_SelectedIndexChanged);
             // 
             // bsYears
             // 
             this.bsYears.DataSource = typeof(System.Collections.IList);
             // 
-            // newMonth
+            // cboMonths
             // 
-            this.newMonth.DataSource = this.bsMonths;
-            this.newMonth.FormattingEnabled = true;
-            this.newMonth.Location = new System.Drawing.Point(130, 11);
-            this.newMonth.Name = "newMonth";
-            this.newMonth.Size = new System.Drawing.Size(57, 21);
-            this.newMonth.TabIndex = 14;
-            this.newMonth.Tag = "m";
-            this.newMonth.SelectedIndexChanged += new System.EventHandler(this.cboMonths_SelectedIndexChanged);
+            this.cboMonths.DataSource = this.bsMonths;
+            this.cboMonths.FormattingEnabled = true;
+            this.cboMonths.Location = new System.Drawing.Point(130, 11);
+            this.cboMonths.Name = "cboMonths";
+            this.cboMonths.Size = new System.Drawing.Size(57, 21);
+            this.cboMonths.TabIndex = 14;
+            this.cboMonths.Tag = "m";
+            this.cboMonths.SelectedIndexChanged += new System.EventHandler(this.cboMonths_SelectedIndexChanged);
             // 
             // bsMonths
             // 
@@ -270,8 +269,8 @@ namespace Player.Controls
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Controls.Add(this.txtProfileName);
-            this.Controls.Add(this.newYear);
-            this.Controls.Add(this.newMonth);
+            this.Controls.Add(this.cboYears);
+            this.Controls.Add(this.cboMonths);
             this.Controls.Add(this.ctrlProfileIntensities);
             this.Controls.Add(this.txtAge);
             this.Controls.Add(this.lblAge);

@@ -11,7 +11,6 @@ namespace Player.Controls
     {
         private Profile prof;
         public DirtyEvent OnDirty;
-        private List<ProfileIntensity> lst = new List<ProfileIntensity>();
 
 
         public CtrlProfileIntensities()
