@@ -7,4 +7,4 @@ trap 'kill $service 2>/dev/null' EXIT
 sleep 2
 run=""
 if [ -z "$DISPLAY" ]; then run="xvfb-run -a"; fi
-$run mono "$here/001_Player/bin/Debug/net48/Player.exe" "$@"
+$run mono "$here/Player/bin/Debug/net48/Player.exe" "$@"
